@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class AutoScrollTransparence : MonoBehaviour {
+
+
+
+
+
+void Start () {
+	
+	}
+	
+	void FixedUpdate () {
+}
+}

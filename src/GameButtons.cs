@@ -27,6 +27,7 @@ public class GameButtons : MonoBehaviour {
 	}
 	void OnMouseDown () {
 		
+		if (name=="RedButton") {animation1.RedButtonSwitch=1;}
 		if (name=="Button_Continuer_Anm1") {
 			Application.LoadLevel("HowToPlay");
 		}

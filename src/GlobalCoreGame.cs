@@ -78,6 +78,7 @@ public class GlobalCoreGame : MonoBehaviour {
 		PlayerPrefs.SetInt("GMD_ScoreLevel6",GMD_ScoreLevel6);
 		PlayerPrefs.SetInt("GMD_ScoreLevel7",GMD_ScoreLevel7);
 		PlayerPrefs.SetInt("GMD_ScoreLevel8",GMD_ScoreLevel8);
+		PlayerPrefs.SetInt("GMD_ScoreLevel9",GMD_ScoreLevel9);
 
 		PlayerPrefs.SetInt("GMD_ScoreLevelInfiny",GMD_ScoreLevelInfiny);
 
@@ -115,6 +116,7 @@ public class GlobalCoreGame : MonoBehaviour {
 		GMD_ScoreLevel6=PlayerPrefs.GetInt("GMD_ScoreLevel6");
 		GMD_ScoreLevel7=PlayerPrefs.GetInt("GMD_ScoreLevel7");
 		GMD_ScoreLevel8=PlayerPrefs.GetInt("GMD_ScoreLevel8");
+		GMD_ScoreLevel9=PlayerPrefs.GetInt("GMD_ScoreLevel9");
 
 		GMD_ScoreLevelInfiny=PlayerPrefs.GetInt("GMD_ScoreLevelInfiny");
 

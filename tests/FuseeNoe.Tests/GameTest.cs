@@ -16,14 +16,19 @@ public abstract class GameTest : IDisposable
 	protected GameTest()
 	{
 		Engine.PrefsPath = Path.GetTempFileName();
+		ClearStatics();
+		UnityEngine.Random.seed = 1;
+		Console.SetOut(Output);
+	}
+
+	static void ClearStatics()
+	{
 		foreach (FieldInfo f in typeof(GlobalCoreGame).Assembly.GetTypes().SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)))
 		{
 			if (f.IsLiteral || f.IsInitOnly) continue;
 			if (f.GetValue(null) is Array a) Array.Clear(a);
 			else f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
 		}
-		UnityEngine.Random.seed = 1;
-		Console.SetOut(Output);
 	}
 
 	public void Dispose()
@@ -37,6 +42,13 @@ public abstract class GameTest : IDisposable
 	{
 		Host.Start("LoadGame");
 		Engine.Frame();
+	}
+
+	// Le jeu relancé : ses champs statiques repartent de zéro, seul le fichier PlayerPrefs reste.
+	protected static void Restart()
+	{
+		ClearStatics();
+		Begin();
 	}
 
 	protected static void Do(params string[] commands)

@@ -1,0 +1,249 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class InGameTests : GameTest
+{
+	static void Play(int level)
+	{
+		Begin();
+		GlobalCoreGame.GMD_LevelCurrent = level;
+		Scene("InGame");
+	}
+
+	static int Count(string name) { return Engine.Objects.Count(o => o.name == name && o.activeSelf); }
+
+	[Fact]
+	public void LevelCountsDownSendsPatternsDropsThePuzzleOnceAndEndsOnBravo()
+	{
+		Play(1);
+		Assert.Equal("Niveau 1", Text("Text_N1"));
+		Assert.Equal("Score: 00000", Text("Text_Score"));
+		Assert.Equal("3", Text("Text_Start"));
+		Do("frames 75");
+		Assert.Equal("2", Text("Text_Start"));
+		Do("frames 50");
+		Assert.Equal("1", Text("Text_Start"));
+		Do("frames 50");
+		Assert.Equal("GO!", Text("Text_Start"));
+		Do("frames 50");
+		Assert.Equal("", Text("Text_Start"));
+		Assert.True(Engine.Objects.Count(o => o.GetComponent<ScrollInGame>() != null) > 0);
+		var puzzles = new HashSet<GameObject>();
+		for (int i = 0; i < 4000; i++)
+		{
+			Engine.Frame();
+			puzzles.UnionWith(Engine.Objects.Where(o => o.name == "BonusPuzzle" && o.activeSelf));
+		}
+		Assert.Single(puzzles);
+		Assert.Equal("fuse_end", Anim("Fusee2D").state);
+		Do("frames 300");
+		Assert.Equal("bravo", Level);
+		Assert.Equal(1, GlobalCoreGame.WinGame);
+	}
+
+	[Fact]
+	public void EachLevelSetsItsOrientationRocketMusicBackgroundAndLength()
+	{
+		int[] orientation = { 0, 0, 0, 0, 0, 0, 1, 1, 0 };
+		string[] rocket = { "Fusee_1", "Fusee_1", "Fusee_1", "Fusee_1", "Fusee_1", "Fusee_1", "Fusee_2", "Fusee_3", "Fusee_1" };
+		string[] music = { null, "Starfield2", null, "Starfield1", null, "Starfield2", null, "Starfield1", null };
+		float[] length = { 90, 100, 100, 110, 110, 120, 120, 130, 1e11f };
+		string[] end = { "bravo", "bravo", "bravo", "bravo", "bravo", "Animation_2", "bravo", "Animation_3", "InGame" };
+		for (int level = 1; level <= 9; level++)
+		{
+			Play(level);
+			Assert.Equal(orientation[level - 1], InGameScript.IG_Orientation);
+			Assert.Equal(new[] { rocket[level - 1] }, new[] { "Fusee_1", "Fusee_2", "Fusee_3" }.Where(f => Obj(f).activeSelf));
+			Assert.Equal(music[level - 1], Audio("MusicIG").clip?.name);
+			Assert.Equal("BG_Level" + (level == 9 ? 5 : level), Anim("____Level_Background").state);
+			Assert.Equal(length[level - 1], InGameScript.GameTime);
+			Assert.Equal(level != 9, Obj("StatusPuzzle").activeSelf);
+			InGameScript.GameTimeCount = InGameScript.GameTime;
+			Do("frames 1");
+			Assert.Equal(end[level - 1], Level);
+		}
+	}
+
+	[Fact]
+	public void LivesScoreAndPuzzleUpdateTheHeartsAndTexts()
+	{
+		Play(4);
+		InGameScript.AddLife();
+		Assert.Equal(3, InGameScript.IG_Life);
+		Assert.Equal(100, InGameScript.IG_Score);
+		InGameScript.RemoveLife();
+		Assert.Equal("Life_2_hearts", Anim("Bouton_Life").state);
+		Assert.Equal(1, InGameScript.PlayerTouchedFlag);
+		InGameScript.AddLife();
+		Assert.Equal("Life_3_hearts", Anim("Bouton_Life").state);
+		InGameScript.AddPuzzle();
+		Assert.Equal("puzzle_4", Anim("StatusPuzzle").state);
+		Assert.Equal("Score: 00300", Text("Text_Score"));
+		Assert.Equal("Meilleur Score: 00300", Text("Text_TonMeilleurScore"));
+		InGameScript.GameTimeCount = InGameScript.GameTime;
+		Do("frames 2");
+		Assert.Equal(1, PlayerPrefs.GetInt("GMD_Puzzle4"));
+		Assert.Equal(300, GlobalCoreGame.GMD_ScoreLevel);
+		Play(4);
+		Assert.Equal("puzzle_4", Anim("StatusPuzzle").state);
+	}
+
+	[Fact]
+	public void NoLifeLeftLosesExceptInTheInfiniteModeWhichSpeedsUp()
+	{
+		Play(2);
+		InGameScript.RemoveLife(); InGameScript.RemoveLife(); InGameScript.RemoveLife();
+		Assert.Equal("Life_0_hearts", Anim("Bouton_Life").state);
+		Do("frames 1");
+		Assert.Equal("perdu", Level);
+		Play(9);
+		Assert.Equal("Mode infini", Text("Text_INFINI"));
+		InGameScript.GameTimeCount = 40;
+		Do("frames 1");
+		Assert.Equal(0.01f, InGameScript.LI_Speed);
+		InGameScript.GameTimeCount = 100;
+		Do("frames 1");
+		Assert.Equal(0.03f, InGameScript.LI_Speed, 5);
+		InGameScript.IG_Life = 0;
+		Do("frames 1");
+		Assert.Equal("bravo", Level);
+		Assert.Equal(1, GlobalCoreGame.WinGame);
+	}
+
+	[Fact]
+	public void ArrowsTiltAndVirtualButtonsMoveTheRocketWithinTheScreen()
+	{
+		Play(1);
+		Do("key LeftArrow 30");
+		float x = Pos("Fusee2D").x;
+		Assert.True(x < -1);
+		Do("frames 5");
+		Assert.True(Pos("Fusee2D").x < x);
+		Do("key LeftArrow 200");
+		Assert.Equal(-20f / 3 + 0.5f, Pos("Fusee2D").x, 4);
+		Do("frames 100", "hold Bouton_Virtual_Right 10");
+		x = Pos("Fusee2D").x;
+		Do("tilt 1 0 0", "frames 20", "tilt 0 0 0");
+		Assert.True(Pos("Fusee2D").x > x);
+		Do("key RightArrow 400");
+		Assert.Equal(20f / 3 - 0.5f, Pos("Fusee2D").x, 4);
+	}
+
+	[Fact]
+	public void TheRocketCannotTurnBackBeforeItStops()
+	{
+		Play(1);
+		Do("key LeftArrow 10", "key RightArrow 5");
+		float x = Pos("Fusee2D").x;
+		Do("key RightArrow 1");
+		Assert.True(Pos("Fusee2D").x < x);
+		Do("frames 20", "key RightArrow 2");
+		x = Pos("Fusee2D").x;
+		Do("key RightArrow 1");
+		Assert.True(Pos("Fusee2D").x > x);
+	}
+
+	[Fact]
+	public void PauseNearlyStopsTimeContinueResumesReturnOpensTheMap()
+	{
+		Play(1);
+		Do("click Bouton_Pause", "frames 1");
+		Assert.Equal("pause_on", Anim("Pause_Scene").state);
+		Assert.True(Obj("PauseObj").activeSelf);
+		float t = InGameScript.GameTimeCount;
+		Do("frames 100");
+		Assert.Equal(t, InGameScript.GameTimeCount, 4);
+		Do("click Bouton_Pause_Continue", "frames 1");
+		Assert.Equal("pause_off", Anim("Pause_Scene").state);
+		Assert.False(Obj("PauseObj").activeSelf);
+		Assert.Equal(1f, Time.timeScale);
+		Do("key Space 1");
+		Assert.Equal(1, InGame.FlagPause);
+		Do("click Bouton_Pause_Return");
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal("map", Level);
+	}
+
+	[Fact]
+	public void EnemiesStarsAndBonusesComeAndCount()
+	{
+		Play(1);
+		Assert.Equal(0, Count("meteor(Clone)"));
+		Do("hit star");
+		Assert.Equal(10, InGame.Score);
+		Assert.Equal("Score:10", Text("Title_Score"));
+		Assert.Equal(1, Count("FX_Stars(Clone)"));
+		Do("hit bonus");
+		Assert.Equal(50, InGame.Score);
+		Assert.Equal(1, GlobalGame.Bonus_Ok_Memo[0]);
+		Assert.Equal("VetaSounds1", Audio("CoreGame").playedOnce.Last().name);
+		Assert.True(Obj("ObjectAvailable").activeSelf == false);
+		Assert.Equal(50, GlobalGame.Player_x_HighScore_level[0, 0]);
+		Do("frames 250");
+		Assert.True(Count("meteor(Clone)(Clone)") > 0);
+		Assert.True(Count("star(Clone)(Clone)") > 0);
+		Assert.Equal(0, Count("FX_Stars(Clone)"));
+	}
+
+	[Fact]
+	public void MeteorCostsALifeShakesTheCameraAndGivesFiveSecondsOfInvincibility()
+	{
+		Play(1);
+		GameObject second = (GameObject)Object.Instantiate(Obj("meteor"));
+		Vector3 rest = Pos("Main Camera");
+		Do("hit meteor");
+		Assert.Equal(2, InGame.CurrentGameLife);
+		Assert.Equal(1, Anim("Fusee").integers["Invinicible"]);
+		Assert.Equal(2, Anim("ThreeStarsLife").integers["GameLife"]);
+		Assert.Equal(1, Count("FX_Meteorite(Clone)"));
+		Do("frames 1");
+		Assert.NotEqual(rest, Pos("Main Camera"));
+		Assert.False(second.GetComponent<CircleCollider2D>().enabled);
+		Do("frames 40");
+		Assert.Equal(rest, Pos("Main Camera"));
+		Do("frames 215");
+		Assert.True(second.GetComponent<CircleCollider2D>().enabled);
+		Assert.Equal(0, Anim("Fusee").integers["Invinicible"]);
+		Do("hit oxygen");
+		Assert.Equal(3, InGame.CurrentGameLife);
+		Assert.Equal(20, InGame.Score);
+		Do("hit oxygen");
+	}
+
+	[Fact]
+	public void LastLifeEndsOnTheGameOverScreenAndTimeUpOnTheWinScreen()
+	{
+		Play(1);
+		for (int i = 0; i < 3; i++) Object.Instantiate(Obj("meteor")).name = "meteor" + i;
+		Do("hit meteor0", "frames 260", "hit meteor1", "frames 260", "hit meteor2", "frames 1");
+		Assert.Equal(1, InGame.GameOver);
+		Assert.Equal(1, Anim("Main Camera").integers["GameOver"]);
+		Assert.Equal(0, Anim("Fusee").integers["Invinicible"]);
+		Assert.Equal("Score:0", Text("Title_Score_GameOver"));
+		Assert.Equal("MEILLEUR SCORE :0", Text("Win_HighScore"));
+		Play(1);
+		Do("hit star", "frames 1500");
+		Assert.Equal(2, InGame.GameOver);
+		Assert.Equal(2, Anim("GuiCamera").integers["GameOver"]);
+		Assert.Equal("TON SCORE :10", Text("Win_Score"));
+		Assert.Equal("NorriliaSounds8", Audio("CoreGame").playedOnce.Last().name);
+	}
+
+	[Fact]
+	public void SoundEffectsPlayOnTheCameraAndTheCoreObject()
+	{
+		Play(1);
+		VSAudio2.PlaySound(2, 0.5f, 1.2f, true);
+		AudioSource camera = Audio("Main Camera");
+		Assert.Equal(("Audio2", 0.5f, 1.2f, true, true), (camera.clip.name, camera.volume, camera.pitch, camera.loop, camera.isPlaying));
+		Assert.False(camera.playOnAwake);
+		VSAudio2.PlaySoundOne(5, 1f, 1f, false);
+		Assert.Equal("Audio5", camera.playedOnce.Last().name);
+		GlobalCoreGame.VsPlaySound(6);
+		Assert.Equal("NorriliaSounds6", Audio("CoreGame").playedOnce.Last().name);
+		VSAudio.instance.VetaPlaySound(4, 100);
+		Assert.Equal("VetaSounds4", Audio("CoreGame").playedOnce.Last().name);
+	}
+}

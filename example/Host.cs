@@ -19,7 +19,7 @@ public static class Host
 	{
 		["splash"] = "Splash;SplashScreen;screens=2;screenDuration=2;scene=LoadGame;moviefile=intro.mp4",
 		["LoadGame"] = "CoreGame#CoreGame;GlobalCoreGame;VSAudio;AudioSource;NorriliaSounds=8;VetaSounds=8",
-		["title"] = "Titre;TitleScript;ChangeLanguage;GOQuitButton=Bouton_Quitter|FR_FuseeNoe_titre;AudioSource|EN|DE|FR|IT|SP"
+		["title"] = "Titre;TitleScript;GOQuitButton=Bouton_Quitter|FR_FuseeNoe_titre;AudioSource|EN|DE|FR|IT|SP"
 			+ "|Bouton_Jouer|Bouton_Options|Bouton_TelnoLix|Bouton_SuivezNous|Bouton_Quitter|Bouton_Yes|Bouton_No"
 			+ "|Text_TitreJeu|Text_Jouer|Text_Options|Text_SuivezNous|Text_Quitter|Text_Quitter2|Text_Yes|Text_No"
 			+ "|Planete;AutoTurn;Speed=0.25|Nuage;autosinus;SinusY=1|Fusee_Titre;AutoApparition;ApparitionDirection=2"

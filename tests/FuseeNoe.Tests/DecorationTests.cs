@@ -33,7 +33,6 @@ public class DecorationTests : GameTest
 	[Fact]
 	public void PatternsScrollByOrientationAndLevelSpeedAndGoPastTheirEnd()
 	{
-		Engine.Reset();
 		InGameScript.LI_Speed = 0.02f;
 		ScrollInGame down = Make<ScrollInGame>("down", 0);
 		Engine.Frame();
@@ -59,7 +58,6 @@ public class DecorationTests : GameTest
 	[Fact]
 	public void EffectTextsFadeAndDestroyThemselves()
 	{
-		Engine.Reset();
 		EasyFontTextMesh text = Make<EasyFontTextMesh>("FX", 0);
 		text.gameObject.AddComponent<AutoFontFading>();
 		text.gameObject.AddComponent<AutoDestruction>();

@@ -16,6 +16,7 @@ public abstract class GameTest : IDisposable
 	protected GameTest()
 	{
 		Engine.PrefsPath = Path.GetTempFileName();
+		Engine.Reset();
 		ClearStatics();
 		UnityEngine.Random.seed = 1;
 		Console.SetOut(Output);

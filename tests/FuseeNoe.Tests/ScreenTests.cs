@@ -39,13 +39,20 @@ public class ScreenTests : GameTest
 		Assert.Equal(1, GlobalGame.Player_x_Current_Level[GlobalGame.CurrentPlayer]);
 	}
 
+	// Un niveau gagné avec ce score, le record enregistré avant.
+	static void Won(int level, int record, int score)
+	{
+		PlayerPrefs.SetInt("GMD_ScoreLevel" + level, record);
+		Begin();
+		GlobalCoreGame.GMD_LevelCurrent = level; GlobalCoreGame.GMD_ScoreLevel = score;
+		GlobalCoreGame.WinGame = 1;
+		Scene("bravo");
+	}
+
 	[Fact]
 	public void BravoStoresABeatenRecordAnnouncesItAndContinuesToTheNextLevel()
 	{
-		Begin();
-		GlobalCoreGame.GMD_LevelCurrent = 2; GlobalCoreGame.GMD_ScoreLevel2 = 100; GlobalCoreGame.GMD_ScoreLevel = 450;
-		GlobalCoreGame.WinGame = 1;
-		Scene("bravo");
+		Won(2, 100, 450);
 		Assert.Equal(450, GlobalCoreGame.GMD_ScoreLevel2);
 		Assert.Equal(450, PlayerPrefs.GetInt("GMD_ScoreLevel2"));
 		Assert.Equal("FR_FuseeNoe_17", Audio("Bravo").clip.name);
@@ -61,10 +68,7 @@ public class ScreenTests : GameTest
 	[Fact]
 	public void BravoMovesTheRecordTextAwayWhenNotBeatenAndHidesContinueFromLevelEight()
 	{
-		Begin();
-		GlobalCoreGame.GMD_LevelCurrent = 8; GlobalCoreGame.GMD_ScoreLevel8 = 600; GlobalCoreGame.GMD_ScoreLevel = 600;
-		GlobalCoreGame.WinGame = 1;
-		Scene("bravo");
+		Won(8, 600, 600);
 		Assert.Equal(600, GlobalCoreGame.GMD_ScoreLevel8);
 		Assert.Equal(-50f, Pos("Text_Bravo2").y);
 		Assert.False(Audio("Bravo").isPlaying);

@@ -76,8 +76,9 @@ public static class Host
 		string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (w.Length == 0) return true;
 		string arg = string.Join(" ", w.Skip(1));
-		string name = w.Length > 2 ? string.Join(" ", w.Skip(1).Take(w.Length - 2)) : arg;
-		int n = w.Length > 2 && int.TryParse(w[w.Length - 1], out int count) ? count : 1;
+		int n = 1;
+		bool counted = w.Length > 2 && int.TryParse(w.Last(), out n);
+		string name = counted ? string.Join(" ", w.Skip(1).Take(w.Length - 2)) : arg;
 		GameObject target = GameObject.Find(name);
 		switch (w[0])
 		{

@@ -22,6 +22,7 @@ namespace UnityEngine
 		{
 			GameObject source = (GameObject)original;
 			GameObject clone = new GameObject(source.name + "(Clone)", false) { tag = source.tag, layer = source.layer, activeSelf = source.activeSelf };
+			clone.components.Clear();
 			foreach (Component c in source.components)
 			{
 				Component copy = (Component)c.MemberwiseClone();

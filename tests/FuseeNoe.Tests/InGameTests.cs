@@ -179,7 +179,7 @@ public class InGameTests : GameTest
 		Assert.Equal(50, InGame.Score);
 		Assert.Equal(1, GlobalGame.Bonus_Ok_Memo[0]);
 		Assert.Equal("VetaSounds1", Audio("CoreGame").playedOnce.Last().name);
-		Assert.True(Obj("ObjectAvailable").activeSelf == false);
+		Assert.False(Obj("ObjectAvailable").activeSelf);
 		Assert.Equal(50, GlobalGame.Player_x_HighScore_level[0, 0]);
 		Do("frames 250");
 		Assert.True(Count("meteor(Clone)(Clone)") > 0);

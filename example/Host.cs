@@ -78,6 +78,7 @@ public static class Host
 		string arg = string.Join(" ", w.Skip(1));
 		int n = 1;
 		bool counted = w.Length > 2 && int.TryParse(w.Last(), out n);
+		if (!counted) n = 1;
 		string name = counted ? string.Join(" ", w.Skip(1).Take(w.Length - 2)) : arg;
 		GameObject target = GameObject.Find(name);
 		switch (w[0])
@@ -168,7 +169,11 @@ public static class Host
 		Console.WriteLine("scene " + scene);
 		string spec = Scenes[scene];
 		if (!spec.Contains("Main Camera")) spec = "Main Camera#MainCamera;Camera;AudioSource|" + spec;
-		spec = Regex.Replace(spec, @"([^|;]*)\{(\d+)-(\d+)\}([^|]*)", m => string.Join("|", Enumerable.Range(int.Parse(m.Groups[2].Value), int.Parse(m.Groups[3].Value) - int.Parse(m.Groups[2].Value) + 1).Select(i => m.Groups[1].Value + i + m.Groups[4].Value)));
+		spec = Regex.Replace(spec, @"([^|;]*)\{(\d+)-(\d+)\}([^|]*)", m =>
+		{
+			int first = int.Parse(m.Groups[2].Value), last = int.Parse(m.Groups[3].Value);
+			return string.Join("|", Enumerable.Range(first, last - first + 1).Select(i => m.Groups[1].Value + i + m.Groups[4].Value));
+		});
 		var objects = new Dictionary<string, GameObject>();
 		var settings = new List<(GameObject, string)>();
 		foreach (string[] tokens in spec.Split('|').Select(o => o.Split(';')))
@@ -193,7 +198,7 @@ public static class Host
 			FieldInfo f = c.GetType().GetField(kv[0]);
 			f.SetValue(c, Value(f, kv[1], objects));
 		}
-		// Les champs restés vides : l'objet du même nom, ou un clip, une image ou une courbe vides.
+		// Les champs restés vides : l'objet du même nom, ou un clip ou une courbe vides.
 		foreach (MonoBehaviour c in objects.Values.SelectMany(go => go.GetComponents<MonoBehaviour>()))
 			foreach (FieldInfo f in c.GetType().GetFields().Where(f => !f.IsStatic && f.GetValue(c) == null))
 			{

@@ -11,7 +11,9 @@ using UnityEngine;
 
 public static class Host
 {
-	const string Menu = "|Langue;ChangeLanguage|Musique#MusicTag;AudioSource;PlayTitle";
+	const string Menu = "|Langue;ChangeLanguage|Musique#MusicTag;AudioSource;PlayTitle;clip=Musique";
+	// Ce que porte chaque motif que InGameScript.PutPattern envoie vers la fusée.
+	const string Pattern = ";CollisionScript;CircleCollider2D";
 
 	// Chaque scène : des objets séparés par « | » ; un objet est « Nom[#Tag];Composant;...;champ=valeur;off ».
 	// Nom{1-8} en donne huit. Text_*, Title_*, Win_* et Compteur portent un EasyFontTextMesh, Bouton_* et Button_Continuer* un GameButtons.
@@ -37,13 +39,15 @@ public static class Host
 		["HowToPlay"] = "Regles;ChangeLanguage|Text_HowToPlaySmartphone|Text_HowToPlayPC|Bouton_HowToPlayJouer",
 		["InGame"] = "Main Camera#MainCamera;Camera;AudioSource;Animator;VSAudio2;_CameraShake"
 			+ "|Jeu;ChangeLanguage;InGameScript;InGame;MainCamera=Main Camera"
-			+ "|__Ballon_Patern{1-6}|__Bird_Pattern{1-4}|__Meteorite_Pattern{1-5}|__Satellite_Patern{1-2}|__Stars_Pattern{1-5}"
-			+ "|BonusLife|BonusPuzzle|Enemy_Avion|Enemy_Avion2|Enemy_Avion3|Enemy_Ballon{1-8}|Enemy_Bird|Enemy_Bird2|Enemy_Bird3"
-			+ "|Enemy_Meteorite|Enemy_Satellite|Enemy_Satellite2|Enemy_Satellite3|StarPoints|Enemy_Heli|Enemy_Ufo"
-			+ "|FX_HIT|FX_Life|FX_Meteorite;EasyFontTextMesh;AutoDestruction;AutoFontFading|FX_Puzzle|FX_Score_10|FX_Score_50|FX_Score_100"
+			+ "|__Ballon_Patern{1-6}" + Pattern + "|__Bird_Pattern{1-4}" + Pattern + "|__Meteorite_Pattern{1-5}" + Pattern
+			+ "|__Satellite_Patern{1-2}" + Pattern + "|__Stars_Pattern{1-5}" + Pattern + "|BonusLife" + Pattern + "|BonusPuzzle" + Pattern
+			+ "|Enemy_Avion" + Pattern + "|Enemy_Avion2" + Pattern + "|Enemy_Avion3" + Pattern + "|Enemy_Ballon{1-8}|Enemy_Bird|Enemy_Bird2|Enemy_Bird3"
+			+ "|Enemy_Meteorite|Enemy_Satellite|Enemy_Satellite2|Enemy_Satellite3|StarPoints|Enemy_Heli" + Pattern + "|Enemy_Ufo" + Pattern
+			+ "|FX_HIT;AutoDestruction|FX_Life;AutoDestruction|FX_Meteorite;EasyFontTextMesh;AutoDestruction;AutoFontFading"
+			+ "|FX_Puzzle;AutoDestruction|FX_Score_10;AutoDestruction|FX_Score_50|FX_Score_100"
 			+ "|FX_Stars;EasyFontTextMesh;AutoDestruction;AutoFontFading"
 			+ "|Text_LevelX|StatusGoal|____Level_Background;Animator|StatusPuzzle;Animator|Bouton_Life;Animator|Text_Score|Text_TonMeilleurScore|Text_Start"
-			+ "|Fusee2D#Player;Animator;PlayerMouvement;SpriteSize=1|Fusee_{1-3};off|MusicIG;AudioSource"
+			+ "|Fusee2D#Player;Animator;PlayerMouvement;SpriteSize=1|Fusee_{1-3};off|MusicIG;AudioSource;clip=MusicIG|Nuages;ScrollInGame2"
 			+ "|Bouton_Virtual_Left|Bouton_Virtual_Right|Bouton_Pause|Bouton_Pause_Continue|Bouton_Pause_Return|Pause_Scene;Animator|Text_Pause"
 			+ "|PauseObj|GuiCamera;Animator|Scored;Animator|ThreeStarsLife;Animator|Fusee;Animator|ObjectAvailable"
 			+ "|Title_Score|Title_Score_GameOver|Win_Score|Win_HighScore"
@@ -57,8 +61,15 @@ public static class Host
 		["puzzle"] = "Puzzle;PuzzleScript;ChangeLanguage|Puzzle{2-9};SpriteRenderer;color=1,1,1,0.5|Text_N{1-8}|Bouton_Back_Map",
 		["Animation_2"] = "Animation;ChangeLanguage|Text_Animation2|Button_Continuer_Anm2",
 		["Animation_3"] = "Animation;ChangeLanguage|Text_Animation3|Button_Continuer_Anm3",
-		["parents"] = "Controle;ParentalControl;GO_Text=Text_Parents;LevelNameifOK=title;LevelNameifNOK=title"
-			+ "|close-btn-parents@2x;ParentalControl;GO_Text=Text_Parents;LevelNameifOK=title;LevelNameifNOK=title|Text_Parents",
+		["parents"] = "close-btn-parents@2x;ParentalControl;GO_Text=Text_Parents;LevelNameifOK=title;LevelNameifNOK=title|Text_Parents",
+	};
+
+	// Les prefabs que InGame charge de Resources, comme Unity les garde : « noms » et ce que porte chacun.
+	public static readonly Dictionary<string, string> Prefabs = new Dictionary<string, string>
+	{
+		["meteor,Satellite,Bird,Bird2,Bird3,Ballon_Meteo,Ballon_Meteo_2,Ballon_Meteo_3,Ballon_Meteo_4,AvionGaston,AvionGaston2"]
+			= "AutoMeteorite;CircleCollider2D;Rigidbody2D;explosion=FX_Meteorite",
+		["star,star2"] = "AutoStars;CircleCollider2D;Rigidbody2D;explosion=FX_Stars",
 	};
 
 	static readonly string[] TextNames = { "Text_", "Title_", "Win_", "Compteur" };
@@ -144,21 +155,29 @@ public static class Host
 	static void Show(GameObject go, string name)
 	{
 		if (go == null) { Console.WriteLine("no object " + name); return; }
-		string s = go.name + ": " + (go.activeSelf ? "active" : "inactive") + ", position " + go.transform.position + ", scale " + go.transform.localScale;
+		Vector3 right = go.transform.rotation * new Vector3(1, 0, 0);
+		float z = ((float)(Math.Atan2(right.y, right.x) * 180 / Math.PI) + 360) % 360;
+		string s = go.name + ": " + (go.activeSelf ? "active" : "inactive") + ", position " + go.transform.position + ", scale " + go.transform.localScale + ", rotation z " + Number(z);
 		EasyFontTextMesh text = go.GetComponent<EasyFontTextMesh>();
-		if (text != null) s += ", text \"" + text.Text.Replace("\n", "\\n") + "\"";
+		if (text != null) s += ", text \"" + text.Text.Replace("\n", "\\n") + "\" alpha " + Number(text.FontColorTop.a);
 		Animator animator = go.GetComponent<Animator>();
-		if (animator != null) s += ", animator \"" + animator.state + "\"" + string.Concat(animator.integers.Select(kv => " " + kv.Key + "=" + kv.Value));
+		if (animator != null) s += ", animator \"" + animator.state + "\" time " + Number(animator.playbackTime) + string.Concat(animator.integers.Select(kv => " " + kv.Key + "=" + kv.Value));
 		SpriteRenderer sprite = go.GetComponent<SpriteRenderer>();
 		if (sprite != null) s += ", colour " + sprite.color;
 		AudioSource audio = go.GetComponent<AudioSource>();
-		if (audio != null) s += ", clip " + (audio.clip ? audio.clip.name : "none") + (audio.isPlaying ? " playing" : " stopped");
+		if (audio != null) s += ", clip " + (audio.clip ? audio.clip.name : "none") + (audio.isPlaying ? " playing" : " stopped")
+			+ " volume " + Number(audio.volume) + " pitch " + Number(audio.pitch) + (audio.loop ? " loop" : "")
+			+ ", played once: " + string.Join(" ", audio.playedOnce.Select(c => c ? c.name : "none"));
 		Console.WriteLine(s);
 	}
+
+	static string Number(float f) { return f.ToString("0.##", CultureInfo.InvariantCulture); }
 
 	public static void Start(string scene = "splash")
 	{
 		foreach (string name in Scenes.Keys) Engine.Scenes[name] = () => Build(name);
+		foreach (var prefab in Prefabs)
+			foreach (string name in prefab.Key.Split(',')) Engine.Prefabs[name] = go => Make(name + ";" + prefab.Value, go);
 		Engine.Reset();
 		Application.LoadLevel(scene);
 		Engine.Frame();
@@ -169,6 +188,12 @@ public static class Host
 		Console.WriteLine("scene " + scene);
 		string spec = Scenes[scene];
 		if (!spec.Contains("Main Camera")) spec = "Main Camera#MainCamera;Camera;AudioSource|" + spec;
+		Make(spec, null);
+	}
+
+	// Crée les objets d'une table, ou garnit le prefab donné ; un champ nomme un objet de la table ou de la scène.
+	static void Make(string spec, GameObject prefab)
+	{
 		spec = Regex.Replace(spec, @"([^|;]*)\{(\d+)-(\d+)\}([^|]*)", m =>
 		{
 			int first = int.Parse(m.Groups[2].Value), last = int.Parse(m.Groups[3].Value);
@@ -179,7 +204,7 @@ public static class Host
 		foreach (string[] tokens in spec.Split('|').Select(o => o.Split(';')))
 		{
 			string[] nameTag = tokens[0].Split('#');
-			GameObject go = new GameObject(nameTag[0]);
+			GameObject go = prefab ?? new GameObject(nameTag[0]);
 			if (nameTag.Length > 1) go.tag = nameTag[1];
 			objects[go.name] = go;
 			if (TextNames.Any(go.name.StartsWith)) go.AddComponent<EasyFontTextMesh>();
@@ -213,8 +238,11 @@ public static class Host
 	{
 		Type type = field.FieldType;
 		if (type == typeof(string)) return value;
-		if (type == typeof(GameObject)) return objects[value];
-		if (type.IsSubclassOf(typeof(Component))) return objects[value].GetComponent(type);
+		if (type == typeof(GameObject) || type.IsSubclassOf(typeof(Component)))
+		{
+			GameObject named = objects.TryGetValue(value, out GameObject go) ? go : Engine.Objects.First(o => o.name == value);
+			return type == typeof(GameObject) ? named : named.GetComponent(type);
+		}
 		if (type == typeof(AudioClip)) return Resources.Load(value, type) ?? Blank(type, value);
 		if (type.IsEnum) return Enum.Parse(type, value);
 		if (type.IsArray)

@@ -83,6 +83,7 @@ namespace UnityEngine
 	}
 
 	// Les ressources sont les fichiers vides de Assets/Resources ; l'extension donne le type.
+	// Un prefab est refait à chaque chargement, pour que l'hôte le garnisse dans la scène en cours.
 	public static class Resources
 	{
 		static readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
@@ -96,8 +97,8 @@ namespace UnityEngine
 				string file = Path.Combine(AppContext.BaseDirectory, "Assets", "Resources", path);
 				if (File.Exists(file + ".wav")) asset = new AudioClip(path);
 				else if (File.Exists(file + ".png")) asset = new Texture2D(0, 0) { name = path };
-				else if (File.Exists(file + ".prefab")) asset = new GameObject(path, false);
-				assets[path] = asset;
+				else if (File.Exists(file + ".prefab")) asset = Engine.Prefab(path);
+				if (!(asset is GameObject)) assets[path] = asset;
 			}
 			return systemTypeInstance.IsInstanceOfType(asset) ? asset : null;
 		}

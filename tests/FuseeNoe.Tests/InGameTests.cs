@@ -14,6 +14,47 @@ public class InGameTests : GameTest
 
 	static int Count(string name) { return Engine.Objects.Count(o => o.name == name && o.activeSelf); }
 
+	// Attend qu'un motif de ce genre soit envoyé vers la fusée, puis il la touche.
+	static void HitNext(System.Func<string, bool> kind)
+	{
+		GameObject pattern = null;
+		for (int i = 0; pattern == null && i < 6000; i++)
+		{
+			Engine.Frame();
+			pattern = Engine.Objects.FirstOrDefault(o => o.activeSelf && o.GetComponent<CollisionScript>() != null && kind(o.name));
+		}
+		Assert.NotNull(pattern);
+		Do("hit " + pattern.name);
+	}
+
+	static bool Obstacle(string name) { return !name.StartsWith("__Stars") && !name.StartsWith("Bonus"); }
+
+	[Fact]
+	public void PatternsThatHitTheRocketScoreHealGiveThePieceAndThreeObstaclesLose()
+	{
+		PlayerPrefs.SetInt("GMD_LevelMax", 2);
+		Begin();
+		Do("click Bouton_Jouer", "click Bouton_Easy", "click Bouton_N2");
+		HitNext(n => n.StartsWith("__Stars"));
+		Assert.Equal("Score: 00010", Text("Text_Score"));
+		Assert.Equal(1, Count("FX_Score_10(Clone)"));
+		Assert.Equal("Audio1", Audio("Main Camera").playedOnce.Last().name);
+		HitNext(Obstacle);
+		Assert.Equal("Life_2_hearts", Anim("Bouton_Life").state);
+		Assert.Equal("Audio2", Audio("Main Camera").playedOnce.Last().name);
+		HitNext(n => n == "BonusPuzzle");
+		Assert.Equal("puzzle_2", Anim("StatusPuzzle").state);
+		Assert.Equal("Score: 00110", Text("Text_Score"));
+		HitNext(n => n == "BonusLife");
+		Assert.Equal("Life_3_hearts", Anim("Bouton_Life").state);
+		HitNext(Obstacle); HitNext(Obstacle); HitNext(Obstacle);
+		Do("frames 1");
+		Assert.Equal("perdu", Level);
+		Assert.Equal("Ton Score: 210", Text("Text_TonScore"));
+		Assert.Equal(210, PlayerPrefs.GetInt("GMD_ScoreLevel2"));
+		Assert.Equal(1, PlayerPrefs.GetInt("GMD_Puzzle2"));
+	}
+
 	[Fact]
 	public void LevelCountsDownSendsPatternsDropsThePuzzleOnceAndEndsOnBravo()
 	{
@@ -48,7 +89,7 @@ public class InGameTests : GameTest
 	{
 		int[] orientation = { 0, 0, 0, 0, 0, 0, 1, 1, 0 };
 		string[] rocket = { "Fusee_1", "Fusee_1", "Fusee_1", "Fusee_1", "Fusee_1", "Fusee_1", "Fusee_2", "Fusee_3", "Fusee_1" };
-		string[] music = { null, "Starfield2", null, "Starfield1", null, "Starfield2", null, "Starfield1", null };
+		string[] music = { "MusicIG", "Starfield2", "MusicIG", "Starfield1", "MusicIG", "Starfield2", "MusicIG", "Starfield1", "MusicIG" };
 		float[] length = { 90, 100, 100, 110, 110, 120, 120, 130, 1e11f };
 		string[] end = { "bravo", "bravo", "bravo", "bravo", "bravo", "Animation_2", "bravo", "Animation_3", "InGame" };
 		for (int level = 1; level <= 9; level++)
@@ -67,37 +108,24 @@ public class InGameTests : GameTest
 	}
 
 	[Fact]
-	public void LivesScoreAndPuzzleUpdateTheHeartsAndTexts()
+	public void LivesStopAtThreeAndAFoundPieceShowsWhenTheLevelIsPlayedAgain()
 	{
 		Play(4);
 		InGameScript.AddLife();
-		Assert.Equal(3, InGameScript.IG_Life);
-		Assert.Equal(100, InGameScript.IG_Score);
-		InGameScript.RemoveLife();
-		Assert.Equal("Life_2_hearts", Anim("Bouton_Life").state);
-		Assert.Equal(1, InGameScript.PlayerTouchedFlag);
-		InGameScript.AddLife();
-		Assert.Equal("Life_3_hearts", Anim("Bouton_Life").state);
 		InGameScript.AddPuzzle();
-		Assert.Equal("puzzle_4", Anim("StatusPuzzle").state);
-		Assert.Equal("Score: 00300", Text("Text_Score"));
-		Assert.Equal("Meilleur Score: 00300", Text("Text_TonMeilleurScore"));
+		Assert.Equal(3, InGameScript.IG_Life);
+		Assert.Equal("Meilleur Score: 00200", Text("Text_TonMeilleurScore"));
 		InGameScript.GameTimeCount = InGameScript.GameTime;
 		Do("frames 2");
 		Assert.Equal(1, PlayerPrefs.GetInt("GMD_Puzzle4"));
-		Assert.Equal(300, GlobalCoreGame.GMD_ScoreLevel);
+		Assert.Equal(200, GlobalCoreGame.GMD_ScoreLevel);
 		Play(4);
 		Assert.Equal("puzzle_4", Anim("StatusPuzzle").state);
 	}
 
 	[Fact]
-	public void NoLifeLeftLosesExceptInTheInfiniteModeWhichSpeedsUp()
+	public void TheInfiniteModeSpeedsUpAndEndsOnBravoWithNoLifeLeft()
 	{
-		Play(2);
-		InGameScript.RemoveLife(); InGameScript.RemoveLife(); InGameScript.RemoveLife();
-		Assert.Equal("Life_0_hearts", Anim("Bouton_Life").state);
-		Do("frames 1");
-		Assert.Equal("perdu", Level);
 		Play(9);
 		Assert.Equal("Mode infini", Text("Text_INFINI"));
 		InGameScript.GameTimeCount = 40;
@@ -149,12 +177,16 @@ public class InGameTests : GameTest
 	public void PauseNearlyStopsTimeContinueResumesReturnOpensTheMap()
 	{
 		Play(1);
+		Do("frames 150");
+		Transform pattern = Engine.Objects.First(o => o.activeSelf && o.GetComponent<ScrollInGame>() != null).transform;
 		Do("click Bouton_Pause", "frames 1");
+		Vector3 stopped = pattern.position;
 		Assert.Equal("pause_on", Anim("Pause_Scene").state);
 		Assert.True(Obj("PauseObj").activeSelf);
 		float t = InGameScript.GameTimeCount;
 		Do("frames 100");
 		Assert.Equal(t, InGameScript.GameTimeCount, 4);
+		Assert.Equal(stopped, pattern.position);
 		Do("click Bouton_Pause_Continue", "frames 1");
 		Assert.Equal("pause_off", Anim("Pause_Scene").state);
 		Assert.False(Obj("PauseObj").activeSelf);
@@ -216,8 +248,7 @@ public class InGameTests : GameTest
 	public void LastLifeEndsOnTheGameOverScreenAndTimeUpOnTheWinScreen()
 	{
 		Play(1);
-		for (int i = 0; i < 3; i++) Object.Instantiate(Obj("meteor")).name = "meteor" + i;
-		Do("hit meteor0", "frames 260", "hit meteor1", "frames 260", "hit meteor2", "frames 1");
+		Do("frames 300", "hit meteor(Clone)(Clone)", "frames 260", "hit meteor(Clone)(Clone)", "frames 260", "hit meteor(Clone)(Clone)", "frames 1");
 		Assert.Equal(1, InGame.GameOver);
 		Assert.Equal(1, Anim("Main Camera").integers["GameOver"]);
 		Assert.Equal(0, Anim("Fusee").integers["Invinicible"]);

@@ -177,6 +177,7 @@ public class MenuTests : GameTest
 		Scene("options");
 		Scene("credits");
 		Assert.Equal(new[] { music }, GameObject.FindGameObjectsWithTag("MusicTag"));
+		Assert.True(music.GetComponent<AudioSource>().isPlaying);
 		Scene("map");
 		Assert.Empty(GameObject.FindGameObjectsWithTag("MusicTag"));
 	}

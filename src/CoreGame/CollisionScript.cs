@@ -27,6 +27,7 @@ public class CollisionScript : MonoBehaviour {
 			InGameScript.SoundStarsCount=0;
 		}
 		else {
+			if (InGameScript.PlayerTouchedFlag==1) {return;}
 			InGameScript.RemoveLife();
 			FX=InGameScript.FX_HIT;
 			VSAudio2.PlaySoundOne(2,1f,1f,false);

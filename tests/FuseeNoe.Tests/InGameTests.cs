@@ -14,17 +14,17 @@ public class InGameTests : GameTest
 
 	static int Count(string name) { return Engine.Objects.Count(o => o.name == name && o.activeSelf); }
 
-	// Attend qu'un motif de ce genre soit envoyé vers la fusée, puis il la touche.
-	static void HitNext(System.Func<string, bool> kind)
+	// Attend que « together » motifs de ce genre soient envoyés vers la fusée, puis le premier la touche.
+	static void HitNext(System.Func<string, bool> kind, int together = 1)
 	{
-		GameObject pattern = null;
-		for (int i = 0; pattern == null && i < 6000; i++)
+		List<GameObject> patterns = new List<GameObject>();
+		for (int i = 0; patterns.Count < together && i < 6000; i++)
 		{
 			Engine.Frame();
-			pattern = Engine.Objects.FirstOrDefault(o => o.activeSelf && o.GetComponent<CollisionScript>() != null && kind(o.name));
+			patterns = Engine.Objects.Where(o => o.activeSelf && o.GetComponent<CollisionScript>() != null && kind(o.name)).ToList();
 		}
-		Assert.NotNull(pattern);
-		Do("hit " + pattern.name);
+		Assert.True(patterns.Count >= together);
+		Do("hit " + patterns[0].name);
 	}
 
 	static bool Obstacle(string name) { return !name.StartsWith("__Stars") && !name.StartsWith("Bonus"); }
@@ -39,15 +39,17 @@ public class InGameTests : GameTest
 		Assert.Equal("Score: 00010", Text("Text_Score"));
 		Assert.Equal(1, Count("FX_Score_10(Clone)"));
 		Assert.Equal("Audio1", Audio("Main Camera").playedOnce.Last().name);
-		HitNext(Obstacle);
+		HitNext(Obstacle, 2);
 		Assert.Equal("Life_2_hearts", Anim("Bouton_Life").state);
 		Assert.Equal("Audio2", Audio("Main Camera").playedOnce.Last().name);
+		HitNext(Obstacle);
+		Assert.Equal("Life_2_hearts", Anim("Bouton_Life").state);
 		HitNext(n => n == "BonusPuzzle");
 		Assert.Equal("puzzle_2", Anim("StatusPuzzle").state);
 		Assert.Equal("Score: 00110", Text("Text_Score"));
 		HitNext(n => n == "BonusLife");
 		Assert.Equal("Life_3_hearts", Anim("Bouton_Life").state);
-		HitNext(Obstacle); HitNext(Obstacle); HitNext(Obstacle);
+		for (int i = 0; i < 3; i++) { Do("frames 260"); HitNext(Obstacle); }
 		Do("frames 1");
 		Assert.Equal("perdu", Level);
 		Assert.Equal("Ton Score: 210", Text("Text_TonScore"));

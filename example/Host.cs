@@ -111,8 +111,13 @@ public static class Host
 				Engine.Keys.Add(key); Frames(n); Engine.Keys.Remove(key); break;
 			case "swipe":
 				var delta = new Dictionary<string, Vector2> { ["left"] = new Vector2(-100, 0), ["right"] = new Vector2(100, 0), ["up"] = new Vector2(0, 100), ["down"] = new Vector2(0, -100) };
-				if (!delta.ContainsKey(w.Last())) { Console.WriteLine("unknown direction " + w.Last()); break; }
-				Engine.Touches = Enumerable.Repeat(new Touch { phase = TouchPhase.Ended, deltaPosition = delta[w.Last()] }, int.Parse(w[1])).ToArray();
+				if (!delta.ContainsKey(name)) { Console.WriteLine("unknown direction " + name); break; }
+				// Les n doigts se posent, glissent, puis s'arrêtent un instant avant de se lever.
+				Touch[] fingers = Enumerable.Range(0, n).Select(i => new Touch { fingerId = i, phase = TouchPhase.Began, position = new Vector2(400 + 60 * i, 300) }).ToArray();
+				Engine.Touches = fingers; Engine.Frame();
+				for (int i = 0; i < n; i++) { fingers[i].phase = TouchPhase.Moved; fingers[i].deltaPosition = delta[name]; fingers[i].position = (Vector3)fingers[i].position + delta[name]; }
+				Engine.Frame();
+				for (int i = 0; i < n; i++) { fingers[i].phase = TouchPhase.Ended; fingers[i].deltaPosition = new Vector2(0, 0); }
 				Engine.Frame(); Engine.Touches = new Touch[0]; break;
 			case "show":
 				if (w.Length == 1) Show();
@@ -161,7 +166,7 @@ public static class Host
 		EasyFontTextMesh text = go.GetComponent<EasyFontTextMesh>();
 		if (text != null) s += ", text \"" + text.Text.Replace("\n", "\\n") + "\" alpha " + Number(text.FontColorTop.a);
 		Animator animator = go.GetComponent<Animator>();
-		if (animator != null) s += ", animator \"" + animator.state + "\" time " + Number(animator.playbackTime) + string.Concat(animator.integers.Select(kv => " " + kv.Key + "=" + kv.Value));
+		if (animator != null) s += ", animator \"" + animator.state + "\" time " + Number(animator.normalizedTime) + string.Concat(animator.integers.Select(kv => " " + kv.Key + "=" + kv.Value));
 		SpriteRenderer sprite = go.GetComponent<SpriteRenderer>();
 		if (sprite != null) s += ", colour " + sprite.color;
 		AudioSource audio = go.GetComponent<AudioSource>();

@@ -10,7 +10,6 @@ public class CollisionScript : MonoBehaviour {
 		GameObject FX;
 		if (name=="BonusLife") {
 			InGameScript.AddLife();
-			InGameScript.AddScore();
 			FX=InGameScript.FX_Life;
 			VSAudio2.PlaySoundOne(5,1f,1f,false);
 		}

@@ -258,6 +258,7 @@ public GameObject[] MobileButton;
 		IG_Life+=1;
 		IG_Score+=100;
 		if (IG_Life>3) {IG_Life=3;}
+		ChangeScore();
 		
 		
 		GameObject GGo;
@@ -512,7 +513,7 @@ public GameObject[] MobileButton;
     	
     	if (IG_Level==8)
     	{
-			GGO.transform.position=new Vector3(GGO.transform.localPosition.x,0.8314533f,GGO.transform.localPosition.z);
+			GGO.transform.localPosition=new Vector3(GGO.transform.localPosition.x,0.8314533f,GGO.transform.localPosition.z);
 			GGO.transform.localScale=new Vector3(GGO.transform.localScale.x,-GGO.transform.localScale.y,GGO.transform.localScale.z);
     	}
     	

@@ -38,10 +38,11 @@ namespace UnityEngine
 	public class Animator : Component
 	{
 		public string state = "";
-		public float playbackTime;
+		public float normalizedTime;
 		public readonly Dictionary<string, int> integers = new Dictionary<string, int>();
 		public void Play(string stateName) { state = stateName; }
 		public void SetInteger(string name, int value) { integers[name] = value; }
+		public void ForceStateNormalizedTime(float time) { normalizedTime = time; }
 	}
 
 	public class Renderer : Component

@@ -39,7 +39,9 @@ namespace UnityEngine
 
 	public struct Touch
 	{
+		public int fingerId;
 		public TouchPhase phase;
+		public Vector2 position;
 		public Vector2 deltaPosition;
 	}
 

@@ -11,7 +11,7 @@ public class DecorationTests : GameTest
 		Do("frames 1");
 		Assert.Equal(-20f / 3 + 0.5f, Pos("Logo").x, 4);
 		Assert.Equal(1.67f, Pos("Coin").x);
-		Assert.Equal(0.5f, Anim("Etoiles").playbackTime);
+		Assert.Equal(0.5f, Anim("Etoiles").normalizedTime);
 		Assert.Equal(-19.25f, Pos("Fusee_Titre").y, 4);
 		Vector3 right = Obj("Planete").transform.rotation * new Vector3(1, 0, 0);
 		Assert.True(right.y < 0);

@@ -33,6 +33,7 @@ public class InGameTests : GameTest
 	public void PatternsThatHitTheRocketScoreHealGiveThePieceAndThreeObstaclesLose()
 	{
 		PlayerPrefs.SetInt("GMD_LevelMax", 2);
+		UnityEngine.Random.seed = 3; // une partie où le bonus de vie vient après la pièce du puzzle
 		Begin();
 		Do("click Bouton_Jouer", "click Bouton_Easy", "click Bouton_N2");
 		HitNext(n => n.StartsWith("__Stars"));
@@ -217,6 +218,7 @@ public class InGameTests : GameTest
 		Assert.Equal(50, GlobalGame.Player_x_HighScore_level[0, 0]);
 		Do("frames 250");
 		Assert.True(Count("meteor(Clone)(Clone)") > 0);
+		Assert.DoesNotContain(Engine.Objects, o => o.name == "meteor(Clone)(Clone)" && !o.activeSelf);
 		Assert.True(Count("star(Clone)(Clone)") > 0);
 		Assert.Equal(0, Count("FX_Stars(Clone)"));
 	}
@@ -256,8 +258,13 @@ public class InGameTests : GameTest
 		Assert.Equal(0, Anim("Fusee").integers["Invinicible"]);
 		Assert.Equal("Score:0", Text("Title_Score_GameOver"));
 		Assert.Equal("MEILLEUR SCORE :0", Text("Win_HighScore"));
+		Do("frames 3000");
+		Assert.Equal(1, InGame.GameOver);
+		Assert.DoesNotContain(Audio("CoreGame").playedOnce, c => c.name == "NorriliaSounds8");
 		Play(1);
-		Do("hit star", "frames 1500");
+		Do("hit star", "frames 3700");
+		Assert.Equal(0, InGame.GameOver);
+		Do("frames 60");
 		Assert.Equal(2, InGame.GameOver);
 		Assert.Equal(2, Anim("GuiCamera").integers["GameOver"]);
 		Assert.Equal("TON SCORE :10", Text("Win_Score"));

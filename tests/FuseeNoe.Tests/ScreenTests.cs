@@ -110,11 +110,24 @@ public class ScreenTests : GameTest
 		Assert.Equal("Niveau 2", Text("Text_N2"));
 	}
 
-	// La direction demandée, lue dans le texte comme le ferait un parent.
-	static string AskedDirection()
+	static readonly string[] Directions = { "gauche", "droite", "haut", "bas", "left", "right", "up", "down" };
+	static readonly Vector2[] Slides = { new Vector2(-100, 0), new Vector2(100, 0), new Vector2(0, 100), new Vector2(0, -100) };
+
+	// Le nombre de doigts et la direction demandés, lus dans le texte comme le ferait un parent.
+	static (int fingers, int way) Asked()
 	{
 		string text = Text("Text_Parents");
-		return text.Contains("gauche") ? "left" : text.Contains("droite") ? "right" : "up";
+		return (text.First(char.IsDigit) - '0', System.Array.FindIndex(Directions, w => text.Contains(" " + w + " ")) % 4);
+	}
+
+	// Les doigts se posent ; à l'image suivante, les « lifted » premiers se lèvent en « end », les autres glissent encore.
+	static void Slide(int fingers, int lifted, Vector2 end)
+	{
+		Engine.Touches = Enumerable.Range(0, fingers).Select(i => new Touch { fingerId = i, phase = TouchPhase.Began }).ToArray();
+		Engine.Frame();
+		Engine.Touches = Enumerable.Range(0, fingers).Select(i => new Touch { fingerId = i, phase = i < lifted ? TouchPhase.Ended : TouchPhase.Moved, position = end }).ToArray();
+		Engine.Frame();
+		Engine.Touches = new Touch[0];
 	}
 
 	[Fact]
@@ -122,8 +135,9 @@ public class ScreenTests : GameTest
 	{
 		Host.Start("parents");
 		Do("lang French", "frames 1");
-		Assert.StartsWith("Fais glisser 2 doigts vers \n ", Text("Text_Parents"));
-		Do("swipe 2 " + AskedDirection());
+		var asked = Asked();
+		Assert.StartsWith("Fais glisser " + asked.fingers + " doigts vers \n ", Text("Text_Parents"));
+		Do("swipe " + Directions[4 + asked.way] + " " + asked.fingers);
 		Assert.Contains("more games", Output.ToString());
 		Assert.Equal("title", Level);
 	}
@@ -133,14 +147,12 @@ public class ScreenTests : GameTest
 	{
 		Host.Start("parents");
 		Do("frames 1");
-		Assert.StartsWith("Slide 2 fingers", Text("Text_Parents"));
-		string direction = AskedDirection();
-		Do("swipe 2 down", "swipe 1 " + direction, "swipe 3 " + direction);
-		Engine.Touches = new[] { new Touch { phase = TouchPhase.Ended, deltaPosition = new Vector2(0, 100) }, new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(0, 100) } };
-		Do("frames 1");
-		Engine.Touches = new[] { new Touch { phase = TouchPhase.Ended, deltaPosition = new Vector2(100, 40) }, new Touch { phase = TouchPhase.Ended, deltaPosition = new Vector2(100, 40) } };
-		Do("frames 1");
-		Engine.Touches = new Touch[0];
+		var asked = Asked();
+		string way = Directions[4 + asked.way];
+		Assert.StartsWith("Slide " + asked.fingers + " fingers", Text("Text_Parents"));
+		Do("swipe " + Directions[4 + (asked.way ^ 1)] + " " + asked.fingers, "swipe " + way + " " + (asked.fingers - 1), "swipe " + way + " " + (asked.fingers + 1));
+		Slide(asked.fingers, 1, Slides[asked.way]);
+		Slide(asked.fingers, asked.fingers, new Vector2(100, 40));
 		Assert.Equal("parents", Level);
 		Do("click close-btn-parents@2x");
 		Assert.Equal("title", Level);

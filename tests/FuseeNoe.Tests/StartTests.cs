@@ -7,9 +7,9 @@ public class StartTests : GameTest
 	public void SplashFadesItsScreensThenLoadGameKeepsOneCoreAndGoesOnToTitle()
 	{
 		Host.Start();
-		Do("frames 200");
+		Do("frames 220");
 		Assert.Equal("splash", Level);
-		Do("frames 40");
+		Do("frames 20");
 		Assert.Equal("title", Level);
 		Assert.Single(GameObject.FindGameObjectsWithTag("CoreGame"));
 		Assert.Equal(1, GlobalCoreGame.FirstLoading);

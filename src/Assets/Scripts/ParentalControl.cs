@@ -13,6 +13,7 @@ public class ParentalControl : MonoBehaviour
 	private string Langue;					// Langue
 
 	private SwipeDirection Direction;		// Direction à effectuer
+	private Vector2[] startPosition = new Vector2[10];	// Point de départ de chaque doigt
 
 	public enum SwipeDirection
 	{
@@ -49,7 +50,7 @@ public class ParentalControl : MonoBehaviour
 			if(viewDirection == SwipeDirection.right)
 				return "nach rechts, um fortzufahren.";
 			if(viewDirection == SwipeDirection.up)
-				return ", um fortzufahren.";
+				return "nach oben, um fortzufahren.";
 			if(viewDirection == SwipeDirection.down)
 				return "nach unten, um fortzufahren.";
 		}
@@ -67,7 +68,7 @@ public class ParentalControl : MonoBehaviour
 		else if(Langue == "Spanish")
 		{
 			if(viewDirection == SwipeDirection.left)
-				return "hacia arriba la izquierda para continuar.";
+				return "hacia la izquierda para continuar.";
 			if(viewDirection == SwipeDirection.right)
 				return "hacia la derecha para continuar.";
 			if(viewDirection == SwipeDirection.up)
@@ -127,10 +128,10 @@ public class ParentalControl : MonoBehaviour
 		TextMessage = (EasyFontTextMesh)GO_Text.GetComponent(typeof(EasyFontTextMesh));
 
 		// Doigts
-		totalFinger = Random.Range(0, 1) + 2;
+		totalFinger = Random.Range(0, 2) + 2;
 
 		// Direction
-		indexDirection = Random.Range(0, 3);
+		indexDirection = Random.Range(0, 4);
 		Direction = (SwipeDirection)indexDirection;
 
 		// Langue
@@ -168,33 +169,39 @@ public class ParentalControl : MonoBehaviour
 	// --------------------------------------------------
 	bool GetSwipeState(Touch touch, SwipeDirection direction)
 	{
+		if(touch.phase == TouchPhase.Began)
+			startPosition[touch.fingerId] = touch.position;
+
 		if(touch.phase == TouchPhase.Ended)
 		{
+			// Tout le glissement, du posé au levé du doigt
+			Vector2 swipe = touch.position - startPosition[touch.fingerId];
+
 			// Gestion du sens
 			if(direction == SwipeDirection.left)
 			{
-				if(touch.deltaPosition.x < 0 && Mathf.Abs(touch.deltaPosition.y) < zoneSwipe)
+				if(swipe.x < 0 && Mathf.Abs(swipe.y) < zoneSwipe)
 					return true;
 				else
 					return false;
 			}
 			else if(direction == SwipeDirection.right)
 			{
-				if(touch.deltaPosition.x > 0 && Mathf.Abs(touch.deltaPosition.y) < zoneSwipe)
+				if(swipe.x > 0 && Mathf.Abs(swipe.y) < zoneSwipe)
 					return true;
 				else
 					return false;
 			}
 			else if(direction == SwipeDirection.down)
 			{
-				if(touch.deltaPosition.y < 0 && Mathf.Abs(touch.deltaPosition.x) < zoneSwipe)
+				if(swipe.y < 0 && Mathf.Abs(swipe.x) < zoneSwipe)
 					return true;
 				else
 					return false;
 			}
 			else if(direction == SwipeDirection.up)
 			{
-				if(touch.deltaPosition.y > 0 && Mathf.Abs(touch.deltaPosition.x) < zoneSwipe)
+				if(swipe.y > 0 && Mathf.Abs(swipe.x) < zoneSwipe)
 					return true;
 				else
 					return false;

@@ -39,7 +39,8 @@ public class SplashScreen : MonoBehaviour {
 				_timer = 0.0f;
 			}
 			
-			_timer+=Time.deltaTime;
+			if(Event.current.type.Equals(EventType.Repaint))
+				_timer+=Time.deltaTime;
 		}
 		else
 		{

@@ -327,7 +327,7 @@ public class InGame : MonoBehaviour
 		}
 		
 		
-		GameObject _Ennemy = (GameObject)Instantiate(Meteorite1, new Vector3(enemyposR, NewRotationBird, 0), Quaternion.identity);
+		GameObject _Ennemy = null;
 		
 		if (Choix == 0)
             _Ennemy = (GameObject)Instantiate(Meteorite1, new Vector3(enemyposR, NewRotationBird, 0), Quaternion.identity);
@@ -383,7 +383,6 @@ public class InGame : MonoBehaviour
 	void NewBonus()
 	{
 		
-		Random.seed = 123;
 		var enemyposR = Random.Range(-60f,65f);
 		float u = 0;
 		float v = 0;
@@ -628,7 +627,6 @@ public class InGame : MonoBehaviour
 		GlobalGame.LoadLevel(CLevel);
 		
 		randomBonus = Random.Range(10,TimeToWin - 25);
-		Random.seed = 500;
 		randomOxygene = Random.Range(10,TimeToWin - 25);
 
 		
@@ -817,7 +815,7 @@ public class InGame : MonoBehaviour
 	{
 		TimeGame = TimeGame + Time.deltaTime;
 		
-		if (GameOver != 2)
+		if (GameOver == 0)
 		{
 			if (TimeGame > TimeToWin)
 			{
@@ -878,7 +876,6 @@ public class InGame : MonoBehaviour
 		if (GameOver == 0)
 		{
 		
-		TimeToWin = 30;
 		
 		if (TimeGame < TimeToWin - 20)
 		{

@@ -7,7 +7,7 @@ public class AutoStartAnimation : MonoBehaviour {
 	void Start () {
 		
 		Animator anim = gameObject.GetComponent<Animator> ();
-		anim.playbackTime = StartFrameTime;
+		anim.ForceStateNormalizedTime(StartFrameTime);
 		
 	}
 	

@@ -577,7 +577,7 @@ public GameObject[] MobileButton;
 	
 	void PutPattern(GameObject PN)
 	{
-		GameObject aPattern = (GameObject)Instantiate(PN, transform.position, Quaternion.identity) as GameObject;
+		GameObject aPattern = (GameObject)Instantiate(PN, transform.position, Quaternion.identity);
 		aPattern.AddComponent<ScrollInGame>();
 		aPattern.SetActive(true);
 		aPattern.name=PN.name;
@@ -598,14 +598,14 @@ public GameObject[] MobileButton;
 
 		if (FlagCheck==1)
 		{
-			int FlagFuck=UnityEngine.Random.Range(0,2);
-			if (FlagFuck==0)
+			int RandomPositionFlyingObject=UnityEngine.Random.Range(0,2);
+			if (RandomPositionFlyingObject==0)
 			{
 				aPattern.AddComponent<AutoScrollLeft>();
 				FTY-=4.0f;
 				aPattern.transform.position=new Vector3(UnityEngine.Random.Range(-5.0f,-15.0f),FTY,0);
 			}
-			if (FlagFuck==1)
+			if (RandomPositionFlyingObject==1)
 			{
 				aPattern.AddComponent<AutoScrollRight>();
 				FTY+=3.0f;			
